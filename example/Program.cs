@@ -1,17 +1,18 @@
 using System;
-using SolriNor;
-
-class Program
+namespace SolriNor
 {
-    static void Main()
+    class Program
     {
-        clsCommands commands = new clsCommands();
-        commands.CommandSent = commands.MAL;
-        string reply = commands.FormatSyvoNorResponse(Console.In.ReadToEnd());
-        Console.WriteLine(reply);
-        if (commands.IsNumeric(reply) && reply.IndexOf(".") < 0)
+        static void Main()
         {
-            Console.WriteLine(clsCommands.GetIntBinaryString(Convert.ToInt32(reply)));
+            clsCommands commands = new clsCommands();
+            commands.CommandSent = commands.MAL;
+            string reply = commands.FormatSyvoNorResponse(Console.In.ReadToEnd());
+            Console.WriteLine(reply);
+            if (commands.IsNumeric(reply) && reply.IndexOf(".") < 0)
+            {
+                Console.WriteLine(clsCommands.GetIntBinaryString(Convert.ToInt32(reply)));
+            }
         }
     }
 }
