@@ -54,15 +54,10 @@ namespace SolriNor
         {
             try
             {
-                string strChangeOut = "";
-                strChangeOut = UnFormatedSyvoNorResponse.Replace(CommandSent, "");
-                UnFormatedSyvoNorResponse = strChangeOut;
-                strChangeOut = UnFormatedSyvoNorResponse.Replace("\r", "");
-                UnFormatedSyvoNorResponse = strChangeOut;
-                strChangeOut= UnFormatedSyvoNorResponse.Replace("\n", "");
-                UnFormatedSyvoNorResponse = strChangeOut;
-                strChangeOut= UnFormatedSyvoNorResponse.Replace(">", "");
-                return strChangeOut.Trim();
+                UnFormatedSyvoNorResponse = UnFormatedSyvoNorResponse.Replace(CommandSent, "");
+                UnFormatedSyvoNorResponse = UnFormatedSyvoNorResponse.Replace("\r", "");
+                UnFormatedSyvoNorResponse = UnFormatedSyvoNorResponse.Replace("\n", "");
+                return UnFormatedSyvoNorResponse.Replace(">", "").Trim();
             }
             catch
             {
