@@ -69,9 +69,8 @@ namespace SolriNor
         {
             char[] b = new char[32];
             int pos = 31;
-            int i = 0;
 
-            for (i = 0; i < 32; i++)
+            for (int i = 0; i < 32; i++)
             {
                 if ((n & (1 << i)) != 0)
                 {
